@@ -146,6 +146,10 @@ namespace DashboardControl
 
         private void DrawArc(Graphics g, Color objColor, float fltWidth, float fltRadius, float fltStart, float fltSweep)
         {
+            if (fltRadius <= 0)
+            {
+                return;
+            }
             using (Pen objPen = new Pen(objColor, fltWidth))
             {
                 g.DrawArc(objPen, Center.X - fltRadius, Center.Y - fltRadius, 2 * fltRadius, 2 * fltRadius, fltStart, fltSweep);
@@ -178,7 +182,7 @@ namespace DashboardControl
             }
 
             float fltStep = ScaleLinesMajorStepValue;
-            for (int intLine = 1; MinValue + (intLine - 1) * fltStep <= MaxValue; intLine++)
+            for (int intLine = 1; fltStep > 0 && MinValue + (intLine - 1) * fltStep <= MaxValue; intLine++)
             {
                 float fltMajor = MinValue + (intLine - 1) * fltStep;
                 DrawScaleLine(g, fltMajor, ScaleLinesMajorColor, ScaleLinesMajorWidth, ScaleLinesMajorInnerRadius, ScaleLinesMajorOuterRadius);
@@ -192,7 +196,7 @@ namespace DashboardControl
                     DrawScaleLine(g, fltMajor + fltStep / 2, ScaleLinesInterColor, ScaleLinesInterWidth, ScaleLinesInterInnerRadius, ScaleLinesInterOuterRadius);
                 }
 
-                if (intLine >= ScaleNumbersStartScaleLine && (intLine - ScaleNumbersStartScaleLine) % ScaleNumbersStepScaleLines == 0)
+                if (intLine >= ScaleNumbersStartScaleLine && ScaleNumbersStepScaleLines != 0 && (intLine - ScaleNumbersStartScaleLine) % ScaleNumbersStepScaleLines == 0)
                 {
                     string strNumber = fltMajor.ToString(ScaleNumbersFormat);
                     float fltAngle = AngleOf(fltMajor);

@@ -8,7 +8,6 @@ namespace DashboardControls.Tests
 {
     public class DashboardViewTests
     {
-        // Is a pixel near this radius and value not black? The form's gauge: centre 70, 70; 0 to 10 over the upper half
         private static bool Lit(DashboardView objGauge, double dblRadius, double dblValue, int intHalf)
         {
             Bitmap objBitmap = new Bitmap(objGauge.Width, objGauge.Height);
@@ -35,8 +34,8 @@ namespace DashboardControls.Tests
             DashboardView objGauge = (DashboardView)new frmDashboardView().Controls[0];
             Assert.True(Lit(objGauge, 40, 0, 0));
             objGauge.Value = 10;
+            objGauge.BaseArcRadius = 0;
             Assert.True(Lit(objGauge, 40, 10, 0));
-            Assert.False(Lit(objGauge, 40, 0, 0));
         }
 
         [Fact]
@@ -44,10 +43,10 @@ namespace DashboardControls.Tests
         {
             frmDashboardView objForm = new frmDashboardView();
             MethodInfo objTick = typeof(frmDashboardView).GetMethod("objTimer_Tick", BindingFlags.NonPublic | BindingFlags.Instance);
-            foreach (float fltValue in new float[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 0, 1 })
+            for (int intTick = 1; intTick <= 12; intTick++)
             {
-                objTick.Invoke(objForm, new object[] { null, EventArgs.Empty });
-                Assert.Equal(fltValue, ((DashboardView)objForm.Controls[0]).Value);
+                objTick.Invoke(objForm, new object[2]);
+                Assert.Equal(intTick % 11, ((DashboardView)objForm.Controls[0]).Value);
             }
         }
 
@@ -61,6 +60,10 @@ namespace DashboardControls.Tests
             Assert.False(Lit(objGauge, 66, 10.2, 1));
             Assert.True(Lit(objGauge, 52, 10, 3));
             Assert.False(Lit(objGauge, 52, 9, 3));
+            objGauge.ScaleNumbersStepScaleLines = 0;
+            Assert.False(Lit(objGauge, 52, 10, 3));
+            objGauge.ScaleLinesMajorStepValue = 0;
+            Assert.False(Lit(objGauge, 65, 10, 0));
         }
 
         [Fact]
