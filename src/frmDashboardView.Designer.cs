@@ -68,14 +68,14 @@ namespace DashboardControls
             this.gaugeOuter.NeedleType = 0;
             this.gaugeOuter.NeedleWidth = 3;
             this.gaugeOuter.Range_Idx = 1;
-            this.gaugeOuter.RangeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(128)))), ((int)(((byte)(128)))));
+            this.gaugeOuter.RangeColor = System.Drawing.Color.FromArgb(255, 128, 128);
             this.gaugeOuter.RangeEnabled = false;
             this.gaugeOuter.RangeEndValue = 1000F;
             this.gaugeOuter.RangeInnerRadius = 10;
             this.gaugeOuter.RangeOuterRadius = 40;
             this.gaugeOuter.RangesColor = new System.Drawing.Color[] {
         System.Drawing.Color.LightGreen,
-        System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(128)))), ((int)(((byte)(128))))),
+        System.Drawing.Color.FromArgb(255, 128, 128),
         System.Drawing.SystemColors.Control,
         System.Drawing.SystemColors.Control,
         System.Drawing.SystemColors.Control};
