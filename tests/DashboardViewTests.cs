@@ -36,6 +36,7 @@ namespace DashboardControls.Tests
             objGauge.Value = 10;
             objGauge.BaseArcRadius = 0;
             Assert.True(Lit(objGauge, 40, 10, 0));
+            Assert.False(Lit(objGauge, 40, 0, 0));
         }
 
         [Fact]
